@@ -373,6 +373,19 @@ namespace JalteZo
         }
     }
 
+    /// <summary>
+    /// Line style of one border side. Normal is the default, so a new border line is drawn;
+    /// Single is the same value as Normal and draws the same line, Double draws a hollow band and
+    /// None draws nothing.
+    /// </summary>
+    public enum MyTableLineStyle
+    {
+        Normal = 0,
+        Single = Normal,
+        Double,
+        None
+    }
+
     [Serializable]
     public class MyTableBorderLine
     {

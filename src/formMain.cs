@@ -75,6 +75,7 @@ namespace JalteZo
         private ListBox logList;
         private ContextMenuStrip logListMenu;
         private ToolStripMenuItem logListMenuCopy;
+        private ToolStripMenuItem logListMenuClear;
         private ToolStripMenuItem printPageSetup;
         private ToolStripMenuItem helpHToolStripMenuItem;
         private ToolStripMenuItem aboutJalteZo;
@@ -1967,6 +1968,7 @@ namespace JalteZo
             logList = new ListBox();
             logListMenu = new ContextMenuStrip(components);
             logListMenuCopy = new ToolStripMenuItem();
+            logListMenuClear = new ToolStripMenuItem();
             statusStrip = new StatusStrip();
             menuStrip = new MenuStrip();
             fileMenu = new ToolStripMenuItem();
@@ -2135,13 +2137,18 @@ namespace JalteZo
 
             // logListMenu
             resources.ApplyResources(logListMenu, "logListMenu");
-            logListMenu.Items.AddRange(new ToolStripItem[] { logListMenuCopy });
+            logListMenu.Items.AddRange(new ToolStripItem[] { logListMenuCopy, logListMenuClear });
             logListMenu.Name = "logListMenu";
 
             // logListMenuCopy
             resources.ApplyResources(logListMenuCopy, "logListMenuCopy");
             logListMenuCopy.Name = "logListMenuCopy";
             logListMenuCopy.Click += new EventHandler(logListMenuCopy_Click);
+
+            // logListMenuClear
+            resources.ApplyResources(logListMenuClear, "logListMenuClear");
+            logListMenuClear.Name = "logListMenuClear";
+            logListMenuClear.Click += new EventHandler(logListMenuClear_Click);
 
             // statusStrip
             resources.ApplyResources(statusStrip, "statusStrip");
