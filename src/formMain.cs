@@ -1678,7 +1678,8 @@ namespace JalteZo
                         if (m_Print.NewRows == null)
                         {
                             // 印刷データ最終まで到達していたら最終ページと判断して終了する
-                            if (m_Print.SourceIndex >= m_SelectedEvents.Count)
+                            // A test or total block still open there is closed first.
+                            if ((m_Print.SourceIndex >= m_SelectedEvents.Count) && (m_Print.ProcState == EventProcState.None))
                             {
                                 // The pending block is always null here, so no rows are waiting
                                 // when the last page is declared.
@@ -1687,8 +1688,9 @@ namespace JalteZo
                             }
 
                             // SourceIndex is shared across pages and both passes. BeginPrint
-                            // resets it to 0 before each pass.
-                            EventSet curEvent = m_SelectedEvents[m_Print.SourceIndex++];
+                            // resets it to 0 before each pass. Past the end, an Invalid event
+                            // closes the open block as any event outside it would.
+                            EventSet curEvent = m_SelectedEvents.ElementAtOrDefault(m_Print.SourceIndex++) ?? new EventSet { Type = EventSet.EventType.Invalid };
 
                             switch (m_Print.ProcState)
                             {
