@@ -7,7 +7,7 @@ using NUnit.Framework;
 
 namespace JalteZo.Tests
 {
-    [TestFixture]
+    [TestFixture, SetUICulture("en-US")]
     public class MainWindowTests
     {
         formMain m_Main;

@@ -10,7 +10,7 @@ using NUnit.Framework;
 
 namespace JalteZo.Tests
 {
-    [TestFixture]
+    [TestFixture, SetUICulture("en-US")]
     public class PrintTests
     {
         formMain m_Main;
