@@ -104,7 +104,9 @@ namespace JalteZo.Tests
 
         static string[] Pdfs()
         {
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            // CUPS-PDF writes to ~/PDF of the job's user, as the passwd file names the home.
+            string home = File.ReadAllLines("/etc/passwd").Select(l => l.Split(':')).First(f => f[0] == Environment.UserName)[5];
+            string dir = Path.Combine(home, "PDF");
             return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0];
         }
 
