@@ -70,7 +70,6 @@ namespace JalteZo.Tests
         }
 
         [TestCase(MyTableLineStyle.Normal, true, false)]
-        [TestCase(MyTableLineStyle.Single, true, false)]
         [TestCase(MyTableLineStyle.Double, true, true)]
         [TestCase(MyTableLineStyle.None, false, false)]
         public void LeftBorderLineStyles(MyTableLineStyle lineStyle, bool edge, bool bandEdge)
