@@ -40,14 +40,9 @@ namespace JalteZo.Tests
             return Get<List<List<string>>>("m_ViewCells");
         }
 
-        /// <summary>Opens the file as File > Open does after its dialog, answering any box.</summary>
         ModalWatcher Open(string path)
         {
-            using (ModalWatcher boxes = new ModalWatcher(DialogResult.OK))
-            {
-                Ui.Call(m_Main, "OpenLogFile", path);
-                return boxes;
-            }
+            return Ui.OpenLog(m_Main, path);
         }
 
         [Test]

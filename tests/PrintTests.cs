@@ -30,6 +30,11 @@ namespace JalteZo.Tests
             m_Main.Close();
         }
 
+        T Get<T>(string field)
+        {
+            return Ui.Get<T>(m_Main, field);
+        }
+
         T Print<T>(string field)
         {
             return Ui.Get<T>(m_Print, field);
@@ -37,7 +42,7 @@ namespace JalteZo.Tests
 
         void Open(params string[] lines)
         {
-            using (new ModalWatcher(DialogResult.OK)) Ui.Call(m_Main, "OpenLogFile", Ui.WriteLog(lines));
+            Ui.OpenLog(m_Main, Ui.WriteLog(lines));
         }
 
         static string[] Detects(int count)
@@ -171,11 +176,6 @@ namespace JalteZo.Tests
             Assert.Greater(area.Width, area.Height);
             // Portrait gives two pages of these 60 events; the shorter landscape page gives more.
             Assert.Greater(Print<int>("TotalPageCount"), 2);
-        }
-
-        T Get<T>(string field)
-        {
-            return Ui.Get<T>(m_Main, field);
         }
 
         [Test]

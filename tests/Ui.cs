@@ -75,6 +75,19 @@ namespace JalteZo.Tests
             return path;
         }
 
+        /// <summary>
+        /// Opens the file as File > Open does after its dialog; the returned watcher has answered
+        /// the boxes that opening showed.
+        /// </summary>
+        public static ModalWatcher OpenLog(formMain main, string path)
+        {
+            using (ModalWatcher boxes = new ModalWatcher(DialogResult.OK))
+            {
+                Call(main, "OpenLogFile", path);
+                return boxes;
+            }
+        }
+
         /// <summary>A main window as the program starts it, shown and loaded.</summary>
         public static formMain ShowMain()
         {
