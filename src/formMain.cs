@@ -993,6 +993,9 @@ namespace JalteZo
             // only, do not draw".
             m_Print.TotalPageCount = 0;
             m_Print.TotalPageCount = GetPageCount(printDoc);
+            // Mono's preview control sets its own controller on the document when it draws the
+            // pages and never sets it back, so the print below is kept from rendering into it.
+            PrintController printController = printDoc.PrintController;
 
             // Display Preview
             using (formRitchPreview dlgPreview = new formRitchPreview())
@@ -1016,6 +1019,7 @@ namespace JalteZo
                     return;
                 }
             }
+            printDoc.PrintController = printController;
 
             //  Create Print setting dialog
             using (PrintDialog dlgPrintSetting = new PrintDialog())

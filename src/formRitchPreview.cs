@@ -16,6 +16,8 @@ namespace JalteZo
         public formRitchPreview()
         {
             InitializeComponent();
+            // Mono lays a ToolStripTextBox out at its text box's preferred width, not at its Size.
+            textPageNo.TextBox.MinimumSize = textPageNo.Size;
             this.Icon = JalteZo.Properties.Resources.JalteZo_all;
             Document = null;
             m_PrintStarted = false;

@@ -79,8 +79,9 @@ namespace JalteZo.Tests
         }
 
         /// <summary>
-        /// File > Print as a user takes it: the preview's Print button, then the print dialog, where
-        /// choose may set a page range before OK. Returns the pages that the real print laid out.
+        /// File > Print as a user takes it: the preview draws its pages, then its Print button, then
+        /// the print dialog, where choose may set a page range before OK. Returns the pages that the
+        /// real print laid out.
         /// </summary>
         List<List<string>> PrintReport(Action<Form> choose = null)
         {
@@ -92,6 +93,7 @@ namespace JalteZo.Tests
                 if (preview != null)
                 {
                     doc = preview.Document;
+                    Find<PrintPreviewControl>(preview, "printPreview").Refresh();
                     Click(preview, "printStart");
                     return DialogResult.None;
                 }
@@ -185,6 +187,7 @@ namespace JalteZo.Tests
             List<string> pageNo = new List<string>();
             PrintPreviewControl control = null;
             double zoom = 0;
+            System.Drawing.Rectangle box = System.Drawing.Rectangle.Empty, next = box;
             using (new ModalWatcher(f =>
             {
                 f.BeginInvoke((Action)(() =>
@@ -192,6 +195,8 @@ namespace JalteZo.Tests
                     control = Find<PrintPreviewControl>(f, "printPreview");
                     control.Refresh(); // the preview lays out its pages when it paints
                     ToolStripItemCollection items = Find<ToolStrip>(f, "toolStrip").Items;
+                    box = ((ToolStripTextBox)items["textPageNo"]).TextBox.Bounds;
+                    next = items["printNext"].Bounds;
                     foreach (string item in new[] { "printNext", "printNext", "printPrev", "printLast", "printTop" })
                     {
                         items[item].PerformClick();
@@ -212,6 +217,8 @@ namespace JalteZo.Tests
             {
                 Ui.Call(m_Main, "PrintDocs");
             }
+            Assert.GreaterOrEqual(box.Width, 40, "the page number box has room for the page number");
+            Assert.LessOrEqual(box.Right, next.Left, "the page number box ends before Next page");
             Assert.AreEqual(new[] { "2", "3", "2", "4", "1", "2", "3" }, pageNo.ToArray());
             Assert.AreEqual(2.0, zoom);
             Assert.AreEqual(2, control.Rows);
