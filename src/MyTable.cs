@@ -128,7 +128,7 @@ namespace JalteZo
             top += PrintMargin.Top;
             // A transparent background is skipped entirely, so no brush is created for it.
             if (style.BackColor != Color.Transparent)
-                graphic.FillRectangle( new SolidBrush( style.BackColor ) , left , top , width , height );
+                using (SolidBrush brush = new SolidBrush( style.BackColor )) graphic.FillRectangle( brush , left , top , width , height );
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace JalteZo
             //-- 左線描画
             if( style.Border.Left.LineStyle == MyTableLineStyle.Normal)
             {
-                graphic.DrawLine( new Pen( style.Border.Left.Color , style.Border.Left.Weight ) , 
+                using (Pen pen = new Pen( style.Border.Left.Color , style.Border.Left.Weight )) graphic.DrawLine( pen , 
                     left , top , left , top + height );
             }
             else if( style.Border.Left.LineStyle == MyTableLineStyle.Double)
@@ -151,43 +151,43 @@ namespace JalteZo
                 // A Double line is drawn as a hollow band whose thickness is this side's Weight.
                 // The outline pen takes its width from the table's DefaultCellStyle, not from this
                 // cell's style.
-                graphic.DrawRectangle( new Pen( style.Border.Left.Color , this.DefaultCellStyle.Border.Left.Weight ) ,
+                using (Pen pen = new Pen( style.Border.Left.Color , this.DefaultCellStyle.Border.Left.Weight )) graphic.DrawRectangle( pen ,
                     left , top , style.Border.Left.Weight , height );
             }
             //-- 上線描画
             if( style.Border.Top.LineStyle == MyTableLineStyle.Normal)
             {
-                graphic.DrawLine( new Pen( style.Border.Top.Color , style.Border.Top.Weight ) , 
+                using (Pen pen = new Pen( style.Border.Top.Color , style.Border.Top.Weight )) graphic.DrawLine( pen , 
                     left , top , left + width , top );
             }
             else if( style.Border.Top.LineStyle == MyTableLineStyle.Double)
             {
-                graphic.DrawRectangle(new Pen( style.Border.Top.Color , this.DefaultCellStyle.Border.Top.Weight ) , 
+                using (Pen pen = new Pen( style.Border.Top.Color , this.DefaultCellStyle.Border.Top.Weight )) graphic.DrawRectangle( pen , 
                     left , top , width , style.Border.Top.Weight );
             }
             //-- 右線描画
             if(style.Border.Right.LineStyle == MyTableLineStyle.Normal)
             {
-                graphic.DrawLine( new Pen(style.Border.Right.Color , style.Border.Right.Weight ) , 
+                using (Pen pen = new Pen( style.Border.Right.Color , style.Border.Right.Weight )) graphic.DrawLine( pen , 
                     left + width , top , left + width , top + height );
             }
             else if( style.Border.Right.LineStyle == MyTableLineStyle.Double)
             {
                 // Right and bottom bands are moved inward by their Weight so they stay inside the
                 // cell.
-                graphic.DrawRectangle(new Pen( style.Border.Right.Color , this.DefaultCellStyle.Border.Right.Weight ) ,
+                using (Pen pen = new Pen( style.Border.Right.Color , this.DefaultCellStyle.Border.Right.Weight )) graphic.DrawRectangle( pen ,
                     left + width - style.Border.Right.Weight , top , 
                     style.Border.Right.Weight , height );
             }
             //-- 下線描画
             if( style.Border.Bottom.LineStyle == MyTableLineStyle.Normal)
             {
-                graphic.DrawLine( new Pen(style.Border.Bottom.Color , style.Border.Bottom.Weight ) , 
+                using (Pen pen = new Pen( style.Border.Bottom.Color , style.Border.Bottom.Weight )) graphic.DrawLine( pen , 
                     left , top + height , left + width , top + height);
             }
             else if( style.Border.Bottom.LineStyle == MyTableLineStyle.Double)
             {
-                graphic.DrawRectangle(new Pen(style.Border.Bottom.Color , this.DefaultCellStyle.Border.Bottom.Weight ),
+                using (Pen pen = new Pen( style.Border.Bottom.Color , this.DefaultCellStyle.Border.Bottom.Weight )) graphic.DrawRectangle( pen ,
                     left , top + height - style.Border.Bottom.Weight , width , style.Border.Bottom.Weight );
             }
         }
@@ -218,7 +218,8 @@ namespace JalteZo
             left += PrintMargin.Left;
             top += PrintMargin.Top;
             //文字列を行の高さ中央に表示
-            graphic.DrawString(text, style.Font , new SolidBrush( style.ForeColor ) , left + x , top + (height - y) / 2, sf);
+            using (SolidBrush brush = new SolidBrush( style.ForeColor )) graphic.DrawString(text, style.Font , brush , left + x , top + (height - y) / 2, sf);
+            sf.Dispose();
         }
 
         /// <summary>
@@ -276,11 +277,15 @@ namespace JalteZo
                 // recursing without end.
                 if ( table == null || mt != table )
                 { //テーブルを再帰呼び出し
-                    // The cell position is added to the nested table's own stored Left and Top, so
-                    // the nested table's coordinates are treated as relative to the cell.
+                    // The cell position is added to the nested table's own stored Left and Top for
+                    // this draw only, so the nested table's coordinates are treated as relative to
+                    // the cell, and the stored values are put back afterwards.
+                    float mtLeft = mt.Left, mtTop = mt.Top;
                     mt.Left += left;
                     mt.Top += top;
                     mt.DrawTable(graphic);
+                    mt.Left = mtLeft;
+                    mt.Top = mtTop;
                 }
             }
         }
@@ -321,10 +326,10 @@ namespace JalteZo
                 }
             }
             //-- 行ヘッダーの描画
-            if(RowHeadersVisible)
+            if(RowHeadersVisible && ColumnHeadersVisible)
             {
-                // The top-left cell is drawn whenever row headers are visible. It is sized by
-                // RowHeadersWidth and ColumnHeadersHeight.
+                // The top-left cell is drawn only when both headers are visible, as the body
+                // starts at Top otherwise. It is sized by RowHeadersWidth and ColumnHeadersHeight.
                 cell = this.TopLeftHeaderCell;
                 if (cell.Style != null) style = cell.Style;
                 else style = this.DefaultCellStyle;
@@ -370,6 +375,7 @@ namespace JalteZo
 
                 y += row.Height;
             }
+            format.Dispose();
         }
     }
 

@@ -321,9 +321,6 @@ namespace JalteZo
 
             Icon = Properties.Resources.JalteZo_all;
 
-            WindowState = Properties.Settings.Default.Window_State;
-            Bounds = Properties.Settings.Default.Window_Bounds;
-
             m_AllEvents = new List<EventSet>();
             m_SelectedEvents = new List<EventSet>();
             m_ViewCells = new List<List<string>>();
@@ -336,6 +333,9 @@ namespace JalteZo
                 Properties.Settings.Default.IsUpgraded = true;
                 Properties.Settings.Default.Save();
             }
+
+            WindowState = Properties.Settings.Default.Window_State;
+            Bounds = Properties.Settings.Default.Window_Bounds;
 
             m_Print = new PrintInfo();
             m_Print.PageSettings = new PageSettings();
@@ -572,6 +572,13 @@ namespace JalteZo
         private void CreateLogView()
         {
             splitData.Panel1.Controls.Clear();
+            // Clear only removes the previous grid, so the grid and the font it was given are freed here.
+            if (logView != null)
+            {
+                Font oldFont = logView.Font;
+                logView.Dispose();
+                oldFont.Dispose();
+            }
             
             DataGridView curView = new DataGridView();
 
@@ -1101,8 +1108,8 @@ namespace JalteZo
         /// </summary>
         private float InsertBlankLines(Graphics graphic, int count)
         {
-            Font fontBase = new Font(FontFamily.GenericSansSerif, Properties.Settings.Default.Print_FontSizeBase, System.Drawing.FontStyle.Regular, GraphicsUnit.Point);
-            return fontBase.GetHeight(graphic) * count * m_Print.LineSpacingRatio;
+            using (Font fontBase = new Font(FontFamily.GenericSansSerif, Properties.Settings.Default.Print_FontSizeBase, System.Drawing.FontStyle.Regular, GraphicsUnit.Point))
+                return fontBase.GetHeight(graphic) * count * m_Print.LineSpacingRatio;
         }
 
         private float DrawMultiline(Graphics graphic, float top, string text, Font font, Color foreColor, StringAlignment alignment, bool drawEnabled)
@@ -1170,7 +1177,7 @@ namespace JalteZo
                 RectangleF rect = new RectangleF(m_Print.PrintArea.Left + leftPos, m_Print.PrintArea.Top + top, maxWidth, maxHeight);
                 if (drawEnabled)
                 {
-                    graphic.FillRectangle(new SolidBrush(backColor), rect);
+                    using (SolidBrush brush = new SolidBrush(backColor)) graphic.FillRectangle(brush, rect);
                 }
             }
 
@@ -1181,10 +1188,11 @@ namespace JalteZo
                 if (drawEnabled)
                 {
                     // Draw a line
-                    graphic.DrawString(lines[i], font, new SolidBrush(foreColor), m_Print.PrintArea.Left + leftPos, m_Print.PrintArea.Top + drawPos, sf);
+                    using (SolidBrush brush = new SolidBrush(foreColor)) graphic.DrawString(lines[i], font, brush, m_Print.PrintArea.Left + leftPos, m_Print.PrintArea.Top + drawPos, sf);
                 }
                 drawPos += (i < lines.Count - 1) ? font.GetHeight(graphic) * m_Print.LineSpacingRatio : font.GetHeight(graphic);
             }
+            sf.Dispose();
 
             return drawPos - top;
         }
@@ -1230,6 +1238,9 @@ namespace JalteZo
             curPos += DrawMultiline(graphic, curPos, m_Print.PrintFormat.LineName_Last, fontBase, fontColor, StringAlignment.Near, printEnabled);
             curPos += DrawMultiline(graphic, curPos, m_Print.PrintFormat.Device_Last, fontBase, fontColor, StringAlignment.Near, printEnabled);
             curPos += InsertBlankLines(graphic, 2);
+            fontBase.Dispose();
+            fontTo.Dispose();
+            fontTitle.Dispose();
 
             return curPos - top;
         }

@@ -97,6 +97,27 @@ namespace JalteZo.Tests
         }
 
         [Test]
+        public void NestedTableStaysInItsCellOnEveryDraw()
+        {
+            MyTable inner = new MyTable();
+            inner.ColumnHeadersVisible = inner.RowHeadersVisible = false;
+            inner.DefaultCellStyle = Back(Color.Red);
+            inner.Columns.Add("i", "", 10);
+            inner.Rows.Add(new object[] { "" });
+            MyTable table = new MyTable();
+            table.DefaultCellStyle = Back(Color.Transparent);
+            table.Columns.Add("a", "", 40);
+            table.Rows.Add(new object[] { inner });
+
+            foreach (Bitmap bmp in new[] { Draw(table), Draw(table) })
+            {
+                // The body cell starts after the 20 mm row header and the 10 mm column header.
+                Assert.AreEqual(Color.Red.ToArgb(), bmp.GetPixel(25, 15).ToArgb());
+                Assert.AreEqual(Color.White.ToArgb(), bmp.GetPixel(45, 25).ToArgb());
+            }
+        }
+
+        [Test]
         public void SettersAndAddStoreCopies()
         {
             MyTable table = new MyTable();
