@@ -1436,11 +1436,11 @@ namespace JalteZo
 
             rowStyle.Border.Bottom.LineStyle = MyTableLineStyle.None;
             curRow.DefaultCellStyle = rowStyle;
-            curRow.Cells[3].Value = Properties.Resources.StrEventTestStart;
+            curRow.Cells[PrintColIndexInfo].Value = Properties.Resources.StrEventTestStart;
             m_Print.TestRows.Add(new MyTableRow(curRow));
 
             curRow.DefaultCellStyle = rowStyle;
-            curRow.Cells[3].Value = "";
+            curRow.Cells[PrintColIndexInfo].Value = "";
             for (int i = 0; i < 3; i ++)
             {
                 m_Print.TestRows.Add(new MyTableRow(curRow));
@@ -1448,14 +1448,14 @@ namespace JalteZo
 
             rowStyle.Border.Bottom.LineStyle = MyTableLineStyle.Single;
             curRow.DefaultCellStyle = rowStyle;
-            curRow.Cells[3].Value = Properties.Resources.StrEventTestEndPrint;
+            curRow.Cells[PrintColIndexInfo].Value = Properties.Resources.StrEventTestEndPrint;
             m_Print.TestRows.Add(new MyTableRow(curRow));
             #endregion
 
             #region TestCountCell
             // The second test row holds the count grid as its cell value, so the grid prints
             // inside the test block.
-            m_Print.TestRows[1].Cells[3].Value = m_Print.TestCountTable;
+            m_Print.TestRows[1].Cells[PrintColIndexInfo].Value = m_Print.TestCountTable;
             #endregion
 
             //  Create total event
@@ -1478,12 +1478,12 @@ namespace JalteZo
 
             rowStyleTotal.Border.Bottom.LineStyle = MyTableLineStyle.None;
             curTotalRow.DefaultCellStyle = rowStyleTotal;
-            curTotalRow.Cells[3].Value = Properties.Resources.StrEventTotalPrint;
+            curTotalRow.Cells[PrintColIndexInfo].Value = Properties.Resources.StrEventTotalPrint;
             m_Print.TotalRows.Add(new MyTableRow(curTotalRow));
 
             rowStyleTotal.Border.Bottom.LineStyle = MyTableLineStyle.Single;
             curTotalRow.DefaultCellStyle = rowStyleTotal;
-            curTotalRow.Cells[3].Value = "";
+            curTotalRow.Cells[PrintColIndexInfo].Value = "";
             m_Print.TotalRows.Add(new MyTableRow(curTotalRow));
 
             // No need pre-arrangement for first event row
@@ -1785,9 +1785,9 @@ namespace JalteZo
                                         // sensitivity cells are blanked so values from an earlier
                                         // block do not reappear.
                                         m_Print.ProcState = EventProcState.Test;
-                                        m_Print.TestRows[0].Cells[0].Value = "";
-                                        m_Print.TestRows[0].Cells[1].Value = "";
-                                        m_Print.TestRows[0].Cells[2].Value = "";
+                                        m_Print.TestRows[0].Cells[PrintColIndexDate].Value = "";
+                                        m_Print.TestRows[0].Cells[PrintColIndexTime].Value = "";
+                                        m_Print.TestRows[0].Cells[PrintColIndexSens].Value = "";
                                         // For every type in the range above, IsTestCountEvent
                                         // returns true. So this always counts the event and moves
                                         // on.
