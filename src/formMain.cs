@@ -900,10 +900,8 @@ namespace JalteZo
                     }
                     else
                     {
-                        // The number boxes hold decimal values, so the event number is widened to
-                        // decimal for the comparison.
-                        if ((decimal)ev.Number < rangeNumberFrom.Value) continue;
-                        if ((decimal)ev.Number > rangeNumberTo.Value) continue;
+                        if (ev.Number < rangeNumberFrom.Value) continue;
+                        if (ev.Number > rangeNumberTo.Value) continue;
                     }
                 }
 
@@ -1018,7 +1016,7 @@ namespace JalteZo
                     Screen scr = Screen.FromControl(this);
                     dlgPreview.Height = scr.WorkingArea.Height;
                     float ratio = (float)m_Print.PageSettings.Bounds.Width / m_Print.PageSettings.Bounds.Height;
-                    dlgPreview.Width = (int)((float)dlgPreview.Height * ratio);
+                    dlgPreview.Width = (int)(dlgPreview.Height * ratio);
                 }
                 // Cancelling the preview ends the print request without showing the print dialog.
                 if (dlgPreview.ShowDialog() != DialogResult.OK)
