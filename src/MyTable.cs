@@ -101,7 +101,7 @@ namespace JalteZo
         /// Only these numeric types are drawn as text. Decimal, bool, DateTime and similar types
         /// match no branch in DrawCell, so only the background and borders are drawn for them.
         /// </summary>
-        private bool IsValueType(Type valueType)
+        private bool IsNumericType(Type valueType)
         {
             if (valueType == typeof(System.SByte) ||
                 valueType == typeof(System.Byte) ||
@@ -266,7 +266,7 @@ namespace JalteZo
 
             // Dispatch depends on ValueType, which the Value setter keeps in step with the stored
             // value.
-            if (cell.ValueType == typeof(string) || IsValueType(cell.ValueType))
+            if (cell.ValueType == typeof(string) || IsNumericType(cell.ValueType))
                 DrawString(graphic , left , top , width , height , style , cell.Value.ToString() );
             else if( cell.ValueType == typeof( System.Drawing.Bitmap ) )
                 DrawBitmap(graphic , left , top , width , height , style , cell.Value as Bitmap );
