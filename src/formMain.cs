@@ -100,8 +100,8 @@ namespace JalteZo
         private CheckBox selectSetting;
 
         /// <summary>
-        /// Maps one event type to every string accepted for it in a log file. Name[0] is the string
-        /// used for display.
+        /// Maps one event type to every string accepted for it in a log file. Names[0] is the
+        /// string used for display.
         /// </summary>
         private class EventTypeAndName
         {
@@ -116,7 +116,7 @@ namespace JalteZo
                 m_Names.Add(newName);
             }
 
-            public List<string> Name
+            public List<string> Names
             {
                 get
                 {
@@ -244,7 +244,7 @@ namespace JalteZo
         {
             foreach(EventTypeAndName ev in m_EventNames)
             {
-                foreach(string name in ev.Name)
+                foreach(string name in ev.Names)
                 {
                     if (name == evStr) return ev.Type;
                 }
@@ -261,7 +261,7 @@ namespace JalteZo
         {
             foreach (EventTypeAndName ev in m_EventNames)
             {
-                if (ev.Type == type) return ev.Name[0];
+                if (ev.Type == type) return ev.Names[0];
             }
 
             // Returned for a type with no entry in m_EventNames, such as Invalid.
